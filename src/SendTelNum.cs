@@ -1,0 +1,4 @@
+namespace ZendaRio
+{
+    public delegate void SendTelNum(string TelNum);
+}
