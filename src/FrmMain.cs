@@ -175,12 +175,15 @@ namespace ZendaRio
 
                         Marshal.FreeHGlobal(pNum);
 
+                        ChannelArray.Add(new Channel((int)uboxHnd));
+
                     }
                     break;
 
                 case UBOX_EVENT.UBOX_EVENT_DEVICE_PLUG_OUT:
                     {
                         eventStr = "设备拨出";
+                        ChannelArray.Remove(GetChannel((int)uboxHnd));
                     }
                     break;
 
@@ -255,6 +258,9 @@ namespace ZendaRio
         {
             if (string.IsNullOrEmpty(TelNum))
                 return;
+            // Dials on the plugged-in box; with none plugged in, nothing is dialed.
+            if (ChannelArray.Count > 0)
+                UboxSDK.ubox_send_dtmf((IntPtr)((Channel)ChannelArray[0])._handle, TelNum);
         }
 
         void MainForm_Load(object sender, System.EventArgs e)
@@ -506,7 +512,7 @@ namespace ZendaRio
 
         private void CallButton_Click(object sender, System.EventArgs e)
         {
-            
+            UserSendTelDtmf(textBox1.Text);
         }
         private void exitMain()
         {
