@@ -22,7 +22,7 @@ namespace ZendaRio
         public bool _AutoCopy;
         public bool _OnlyLocalDB;
         public bool _ConnMode;
-        public string _ServerUrl;
+        public string _ServerUrl = "http://tel.callinfo.example";
         public int _HideTime = 30;
 
         private string __FTelNum = "";
@@ -146,7 +146,7 @@ namespace ZendaRio
                 WebClient wc = new WebClient();
                 wc.Encoding = Encoding.UTF8;
                 string _SN_ = "YOUR_SERIAL_KEY";
-                string url = "http://tel.callinfo.example/SfeTelApi.ashx?a=" + TelArea + "&t=" + TelNum + "&u=" + UserName + "&cid=" + CompanyId + "&key=" + myFun.Md5(TelNum + _SN_);
+                string url = _ServerUrl + "/SfeTelApi.ashx?a=" + TelArea + "&t=" + TelNum + "&u=" + UserName + "&cid=" + CompanyId + "&key=" + myFun.Md5(TelNum + _SN_);
                 JObject obj = (JObject)JsonConvert.DeserializeObject(wc.DownloadString(url));
                 if (obj["state"].ToString() == "1")
                 {
