@@ -75,6 +75,7 @@ namespace ZendaRio
             {
                 return false;
             }
+            _ret = true;
             return _ret;
         }
 
