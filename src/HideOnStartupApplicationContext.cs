@@ -9,6 +9,7 @@ namespace ZendaRio
         public HideOnStartupApplicationContext(Form mainForm)
         {
             this.mainFormInternal = mainForm;
+            this.mainFormInternal.FormClosed += mainFormInternal_FormClosed;
         }
 
         private void mainFormInternal_FormClosed(object sender, FormClosedEventArgs e)
