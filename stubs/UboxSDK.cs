@@ -44,13 +44,12 @@ namespace ZendaRio
         {
             _callback = callback;
             _readPos = File.Exists(EventFile) ? new FileInfo(EventFile).Length : 0;
-            if (_timer == null)
-            {
-                _timer = new Timer();
-                _timer.Interval = 200;
-                _timer.Tick += delegate { ReadEvents(); };
-                _timer.Start();
-            }
+            if (_timer != null)
+                _timer.Dispose();
+            _timer = new Timer();
+            _timer.Interval = 200;
+            _timer.Tick += delegate { ReadEvents(); };
+            _timer.Start();
             return 0;
         }
 
