@@ -25,6 +25,9 @@ clients = []
 
 
 class Lookup(BaseHTTPRequestHandler):
+    def log_message(self, format, *args):
+        pass  # keep the terminal for the numbers typed to dial
+
     def do_GET(self):
         url = urlparse(self.path)
         if url.path != "/SfeTelApi.ashx":
