@@ -92,7 +92,7 @@ namespace ZendaRio
                     XmlNode xn = doc.SelectSingleNode("itemlist").SelectSingleNode("item");
                     srr[0] = xn.Attributes["url"].Value;
                     srr[1] = xn.Attributes["uid"].Value;
-                    srr[2] = xn.Attributes["pwd"].Value;
+                    srr[2] = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(xn.Attributes["pwd"].Value), null, DataProtectionScope.CurrentUser));
                 }
             }
             catch { }
@@ -104,6 +104,8 @@ namespace ZendaRio
         {
             Url = Url.Replace("http://", "");
             Url = Url.Replace("/", "");
+            // The password is kept encrypted for the current Windows user.
+            Pwd = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Pwd), null, DataProtectionScope.CurrentUser));
             if (!File.Exists("info.xml"))
             {
                 XmlDocument doc = new XmlDocument();

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 using static ZendaRio.Tests.TestEnv;
@@ -18,6 +19,7 @@ namespace ZendaRio.Tests
             Field<TextBox>(dialog, "txtPwd").Text = "secret";
             Field<Button>(dialog, "btnOK").PerformClick();
             Assert.Equal(new[] { "127.0.0.1:9000", "zhang3", "secret" }, myFun.getLoginInfo());
+            Assert.DoesNotContain("secret", File.ReadAllText("info.xml"));
 
             FSetICNETCookies again = new FSetICNETCookies();
             again.Show();
