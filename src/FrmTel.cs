@@ -119,6 +119,8 @@ namespace ZendaRio
                 TimeToClose.Text = _HideTime.ToString();
             }
             cbbTel.Text = __FTelNum;
+            // A new call shows none of the previous caller's details, also when the lookup fails.
+            TelInCount.Text = lblRank.Text = cbbCompany.Text = cbbAddress.Text = FTelCompany = "";
             if (_AutoCopy == true)
             {
                 Clipboard.SetDataObject(__FTelNum);

@@ -69,7 +69,7 @@ namespace ZendaRio.Tests
         }
 
         [Fact]
-        public void A_known_number_fills_the_popup_and_an_unknown_one_leaves_it()
+        public void A_known_number_fills_the_popup_and_an_unknown_one_clears_it()
         {
             FrmTel popup = ShownPopup();
             Ring(popup, "13800138000");
@@ -81,7 +81,10 @@ namespace ZendaRio.Tests
 
             Ring(popup, "02168881234");
             Assert.Equal("02168881234", Field<ComboBox>(popup, "cbbTel").Text);
-            Assert.Equal("星河电子", Field<TextBox>(popup, "cbbCompany").Text);
+            Assert.Equal("", Field<ToolStripMenuItem>(popup, "TelInCount").Text);
+            Assert.Equal("", Field<ToolStripMenuItem>(popup, "lblRank").Text);
+            Assert.Equal("", Field<TextBox>(popup, "cbbCompany").Text);
+            Assert.Equal("", Field<TextBox>(popup, "cbbAddress").Text);
             Assert.Equal(new[] { "13800138000", "02168881234" }, _asked);
         }
 
