@@ -145,18 +145,20 @@ namespace ZendaRio
             string[] ss = new string[5] { "", "", "", "", "" };
             try
             {
-                WebClient wc = new WebClient();
-                wc.Encoding = Encoding.UTF8;
-                string _SN_ = "YOUR_SERIAL_KEY";
-                string url = _ServerUrl + "/SfeTelApi.ashx?a=" + TelArea + "&t=" + TelNum + "&u=" + UserName + "&cid=" + CompanyId + "&key=" + myFun.Md5(TelNum + _SN_);
-                JObject obj = (JObject)JsonConvert.DeserializeObject(wc.DownloadString(url));
-                if (obj["state"].ToString() == "1")
+                using (WebClient wc = new WebClient())
                 {
-                    TelInCount.Text = obj["times"].ToString();
-                    lblRank.Text = obj["rank"].ToString();
-                    cbbCompany.Text = obj["company"].ToString();
-                    FTelCompany = obj["company"].ToString();
-                    cbbAddress.Text = obj["address"].ToString();
+                    wc.Encoding = Encoding.UTF8;
+                    string _SN_ = "YOUR_SERIAL_KEY";
+                    string url = _ServerUrl + "/SfeTelApi.ashx?a=" + TelArea + "&t=" + TelNum + "&u=" + UserName + "&cid=" + CompanyId + "&key=" + myFun.Md5(TelNum + _SN_);
+                    JObject obj = (JObject)JsonConvert.DeserializeObject(wc.DownloadString(url));
+                    if (obj["state"].ToString() == "1")
+                    {
+                        TelInCount.Text = obj["times"].ToString();
+                        lblRank.Text = obj["rank"].ToString();
+                        cbbCompany.Text = obj["company"].ToString();
+                        FTelCompany = obj["company"].ToString();
+                        cbbAddress.Text = obj["address"].ToString();
+                    }
                 }
             }
             catch { }
