@@ -102,8 +102,8 @@ namespace ZendaRio
         //保存登陆信息
         public static void SaveLoginInfo(string Url, string Uid, string Pwd)
         {
-            Url = Url.Replace("http://", "");
-            Url = Url.Replace("/", "");
+            Url = Url.Replace("http://", "").Replace("https://", "");
+            Url = Url.Split('/')[0];
             // The password is kept encrypted for the current Windows user.
             Pwd = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Pwd), null, DataProtectionScope.CurrentUser));
             if (!File.Exists("info.xml"))
