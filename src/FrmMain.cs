@@ -91,21 +91,21 @@ namespace ZendaRio
             try
             {
                 string updateFileName = "UpdateList.xml";
-                XmlDocument doc = new XmlDocument();
-                XmlDocument doc2 = new XmlDocument();
+                XmlDocument remoteDoc = new XmlDocument();
+                XmlDocument localDoc = new XmlDocument();
 
-                doc2.Load(Path.Combine(path, updateFileName));
+                localDoc.Load(Path.Combine(path, updateFileName));
                 // Versions are compared as doubles parsed with the current culture. For example, a
                 // local 2.1 against a remote 2.2 reports a new version.
-                double localVersion = Convert.ToDouble(doc2.DocumentElement.SelectSingleNode("Application/Version").InnerText);
+                double localVersion = Convert.ToDouble(localDoc.DocumentElement.SelectSingleNode("Application/Version").InnerText);
 
-                XmlNode node = doc2.DocumentElement.SelectSingleNode("Updater/Url");
+                XmlNode node = localDoc.DocumentElement.SelectSingleNode("Updater/Url");
 
                 // The remote list is read from the Updater/Url value plus "/UpdateList.xml".
-                doc.Load(node.InnerText + "/" + updateFileName);
-                double applicationVersion = Convert.ToDouble(doc.DocumentElement.SelectSingleNode("Application/Version").InnerText);
+                remoteDoc.Load(node.InnerText + "/" + updateFileName);
+                double remoteVersion = Convert.ToDouble(remoteDoc.DocumentElement.SelectSingleNode("Application/Version").InnerText);
 
-                if (localVersion < applicationVersion)
+                if (localVersion < remoteVersion)
                 {
                     isHasNewVer = true;
                 }
