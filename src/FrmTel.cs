@@ -99,7 +99,7 @@ namespace ZendaRio
                     _ConnMode = myNode.Attributes["connmode"].Value == "1" ? true : false;
                     _ServerUrl = myNode.Attributes["serverurl"].Value;
                     _HideTime = int.Parse(myNode.Attributes["hidetime"].Value);
-                    timer1.Interval = int.Parse(myNode.Attributes["hidetime"].Value) * 1000;
+                    timer1.Interval = _HideTime * 1000;
 
                 }
                 catch { }
