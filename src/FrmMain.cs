@@ -169,7 +169,7 @@ namespace ZendaRio
                         // the copy is fine.
                         IntPtr pNum = Marshal.AllocHGlobal(numLen);
 
-                        int ret = UboxSDK.ubox_get_usernum(uboxHnd, pNum, numLen);
+                        UboxSDK.ubox_get_usernum(uboxHnd, pNum, numLen);
 
                         string num = Marshal.PtrToStringAnsi(pNum);
 
